@@ -95,7 +95,7 @@ namespace DemDownloader.Class
         public static void Serialize(DownloadConfiguration info, string path)
         {
             // FileStreamオブジェクトの作成
-            FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
+            using FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
 
             // シリアライズオブジェクトの作成
             BinaryFormatter bf2 = new BinaryFormatter();
@@ -103,8 +103,7 @@ namespace DemDownloader.Class
             // ファイルへシリアル化
             bf2.Serialize(fs, info);
 
-            // The stream is closed only when Serialize succeeds; if it throws, the file handle
-            // stays open until finalization.
+            // ファイルを閉じる(Serialize が例外を投げたときは using が閉じる)
             fs.Close();
         }
 
@@ -114,7 +113,7 @@ namespace DemDownloader.Class
         public static DownloadConfiguration DeSerialize(string path)
         {
             // FileStreamオブジェクトの作成
-            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            using FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
 
             // デシリアライズオブジェクトの作成
             BinaryFormatter bf2 = new BinaryFormatter();

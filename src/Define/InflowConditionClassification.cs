@@ -213,7 +213,7 @@ namespace DemDownloader.Class.Define{
                         return "街区の境界線及び代表点";
                     }
                 // This table does not match the enum overload: DEM5B and DEM5C share one name,
-                // DEM10B drops its letter, and DEM10A has no entry, so it returns "".
+                // and DEM10A and DEM10B share one name without their letter.
                 case "DEM5A":{
                         return "数値標高モデル 5mメッシュ(レーザ)";
                     }
@@ -223,6 +223,7 @@ namespace DemDownloader.Class.Define{
                 case "DEM5C":{
                         return "数値標高モデル 5mメッシュ(写真)";
                     }
+                case "DEM10A":
                 case "DEM10B":{
                         return "数値標高モデル 10mメッシュ";
                     }

@@ -21,6 +21,7 @@ namespace DemDownloader.Tests
                     continue;
                 }
                 Assert.Equal(value, value.ToStringValue().ToDownloadClassCode());
+                Assert.NotEqual("", value.ToStringValue().ToDownloadNameValue());
             }
             Assert.Equal("05", BasicMapClass.行政区画の境界線及び代表点.ToStringValue());
             Assert.Equal("数値標高モデル 5mメッシュA", BasicMapClass.数値標高モデル5MレーザClsA.ToDownloadPathNameValue());
