@@ -1,6 +1,6 @@
 using System;
 namespace DemDownloader.Class.Define{
-    public static class InflowConditionClassification{
+    public static class BasicMapClassification{
         /// <summary>
         /// Renders a flag as "0" or "1", e.g. true gives "1".
         /// </summary>
