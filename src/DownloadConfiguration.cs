@@ -98,10 +98,10 @@ namespace DemDownloader.Class
             using FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
 
             // シリアライズオブジェクトの作成
-            BinaryFormatter bf2 = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
 
             // ファイルへシリアル化
-            bf2.Serialize(fs, info);
+            formatter.Serialize(fs, info);
 
             // ファイルを閉じる(Serialize が例外を投げたときは using が閉じる)
             fs.Close();
@@ -116,13 +116,13 @@ namespace DemDownloader.Class
             using FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
 
             // デシリアライズオブジェクトの作成
-            BinaryFormatter bf2 = new BinaryFormatter();
+            BinaryFormatter formatter = new BinaryFormatter();
             // The binder limits which types the file may instantiate; without it any serializable
             // type named in the file would be created.
-            bf2.Binder = new ConfigurationBinder();
+            formatter.Binder = new ConfigurationBinder();
 
             // ファイルからデシリアライズ
-            object savedData = bf2.Deserialize(fs);
+            object savedData = formatter.Deserialize(fs);
 
             //ファイルを閉じる
             fs.Close();

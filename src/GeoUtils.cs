@@ -7,10 +7,10 @@ namespace DemDownloader.Class
     {
         /// <summary>
         /// 投影結果セグメントの端点から当該セグメントの始点終点間の距離が
-        /// （空間座標値 × ToLerance）以内であれば
+        /// （空間座標値 × Tolerance）以内であれば
         /// 当該交差判定は離脱判定とする
         /// </summary>
-        private const double ToLerance = 1.0e-10;
+        private const double Tolerance = 1.0e-10;
 
     }
 }

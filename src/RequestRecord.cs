@@ -40,9 +40,9 @@ namespace DemDownloader.Class
         /// 指定したパス（XPath書式）の値を返す
         /// </summary>
         /// <param name="elemObj">xml要素</param>
-        /// <param name="elemantPath">XPath書式・記法に従った文字列</param>
+        /// <param name="elementPath">XPath書式・記法に従った文字列</param>
         /// <returns></returns>
-        public string ReadXmlElement(XElement elemObj, string elemantPath)
+        public string ReadXmlElement(XElement elemObj, string elementPath)
         {
             // Missing elements and empty elements both yield "", so callers cannot tell them
             // apart.
@@ -50,7 +50,7 @@ namespace DemDownloader.Class
 
             // The paths used by callers begin with "//", so they match the first such element
             // anywhere in the document, not just under elemObj.
-            XElement item = elemObj.XPathSelectElement(elemantPath);
+            XElement item = elemObj.XPathSelectElement(elementPath);
 
             if (item != null)
             {
@@ -359,7 +359,7 @@ namespace DemDownloader.Class
         private bool _useProxyField;
         private bool _useIeProxyField;
         private bool _useAuthField;
-        private string _sever;
+        private string _server;
         private int _port;
         private string _idField;
         private string _pwField;
@@ -369,7 +369,7 @@ namespace DemDownloader.Class
             _useProxyField = false;
             _useIeProxyField = false;
             _useAuthField = false;
-            _sever = "";
+            _server = "";
             // Port -1 marks a port that was never read from the request file.
             _port = -1;
             _idField = "";
@@ -408,8 +408,8 @@ namespace DemDownloader.Class
         /// </summary>
         public string Server
         {
-            get { return _sever; }
-            set { _sever = value; }
+            get { return _server; }
+            set { _server = value; }
         }
         /// <summary>
         /// プロキシポート
