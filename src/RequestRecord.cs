@@ -285,11 +285,10 @@ namespace DemDownloader.Class
                     ret = false;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
-                string debugstring = ex.Message;
                 // Any load, XPath or conversion exception becomes a false result; the message is
-                // kept only in a local variable.
+                // dropped.
                 ret = false;
             }
             finally
