@@ -97,9 +97,9 @@ namespace DemDownloader.Class.Define
         Dem5MPictureB  = 2,
         /// <summary>数値標高モデル5mメッシュ（写真測量）ClassC</summary>  
         Dem5MPictureC  = 4,
-        /// <summary>数値標高モデル10mメッシュ（基本図）ClassA</summary>  
+        /// <summary>数値標高モデル10mメッシュ（火山基本図）ClassA</summary>  
         Dem10MVolBasicMapA = 8,
-        /// <summary>数値標高モデル10mメッシュ（火山基本図）ClassB</summary>  
+        /// <summary>数値標高モデル10mメッシュ（地形図）ClassB</summary>  
         Dem10MTopoMapB = 16,
     }
 
